@@ -1,0 +1,9 @@
+namespace InventoryManagement.Helper
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    class PaymentHelper
+    {
+    }
+}
