@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace InventoryManagement.Helper
@@ -18,6 +19,13 @@ namespace InventoryManagement.Helper
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue,
             dataGridViewCellStyle);
+            // Mono's DataGridViewTextBoxCell puts a text box in as the editing control; the picker
+            // that EditType names is put back in its place.
+            if (!(DataGridView.EditingControl is DataGridViewDateTimePickerEditingControl))
+            {
+                typeof(DataGridView).GetProperty("EditingControlInternal", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(DataGridView, Activator.CreateInstance(EditType));
+            }
             // The grid builds this control from EditType, so the cast holds while EditType is
             // unchanged.
             DataGridViewDateTimePickerEditingControl ctl =
