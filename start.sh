@@ -30,13 +30,13 @@ SQL
 mariadb "$MARIADB_DATABASE" < Database/InventoryManagement.sql
 
 mkdir -p .run
-for standin in SqlServer; do
+for standin in SqlServer HeldSaleApi; do
     pkill -f "stubs/$standin/bin/.*/$standin.dll" || true
     dotnet build "stubs/$standin" -c Release -o "stubs/$standin/bin/out" -v q -nologo >/dev/null
     nohup dotnet "stubs/$standin/bin/out/$standin.dll" > ".run/$standin.log" 2>&1 &
 done
 
-for port in "$SQLSERVER_PORT"; do
+for port in "$SQLSERVER_PORT" "$HELDSALE_API_PORT"; do
     for i in $(seq 1 60); do
         (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break
         sleep 1
