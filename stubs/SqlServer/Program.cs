@@ -49,7 +49,7 @@ namespace SqlServerStandIn
     {
         private const byte TokenDone = 0xFD, TokenDoneProc = 0xFE, TokenDoneInProc = 0xFF;
         private const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttention = 0x20;
-        private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+        internal static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
         private readonly TcpClient client;
         private readonly NetworkStream stream;
@@ -529,7 +529,7 @@ namespace SqlServerStandIn
     /// </summary>
     public class TdsReader
     {
-        private static readonly DateTime Epoch = new DateTime(1900, 1, 1);
+        internal static readonly DateTime Epoch = new DateTime(1900, 1, 1);
         private readonly byte[] data;
         private int position;
 
@@ -700,7 +700,6 @@ namespace SqlServerStandIn
     public class TdsColumn
     {
         private const int MaxCharacters = 4000;
-        private static readonly DateTime Epoch = new DateTime(1900, 1, 1);
         private byte type;
         private byte length;
         private byte scale;
@@ -750,7 +749,7 @@ namespace SqlServerStandIn
             switch (type)
             {
                 case 0xE7:
-                    tokens.UInt16(MaxCharacters * 2).Bytes(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 });
+                    tokens.UInt16(MaxCharacters * 2).Bytes(Session.Collation);
                     break;
                 case 0x6A:
                     tokens.Byte(length).Byte(38).Byte(scale);
@@ -798,7 +797,7 @@ namespace SqlServerStandIn
                 case 0x6F:
                     var date = (DateTime)value;
                     var ticks = (uint)Math.Round(date.TimeOfDay.TotalMilliseconds * 0.3);
-                    tokens.Byte(8).Int32((date.Date - Epoch).Days).UInt32(ticks);
+                    tokens.Byte(8).Int32((date.Date - TdsReader.Epoch).Days).UInt32(ticks);
                     break;
                 default:
                     string text = value is DateTime dt ? dt.ToString("yyyy-MM-dd HH:mm:ss") : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
