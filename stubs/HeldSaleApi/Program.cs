@@ -14,6 +14,12 @@ namespace HeldSaleApiStandIn
     {
         private static string connectionString;
 
+        /// <summary>
+        /// Each table's columns, read once: start.sh loads the schema before it starts this program.
+        /// </summary>
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, HashSet<string>> Columns =
+            new System.Collections.Concurrent.ConcurrentDictionary<string, HashSet<string>>();
+
         public static void Main()
         {
             string Setting(string name) => Environment.GetEnvironmentVariable(name)
@@ -106,16 +112,18 @@ namespace HeldSaleApiStandIn
         /// </summary>
         private static long Insert(MySqlConnection connection, MySqlTransaction transaction, string table, JsonElement row, string key, long? heldSaleId)
         {
-            var columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            using (var schema = new MySqlCommand("SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @table", connection, transaction))
+            HashSet<string> columns = Columns.GetOrAdd(table, name =>
             {
-                schema.Parameters.AddWithValue("@table", table);
+                var found = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                using var schema = new MySqlCommand("SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @table", connection, transaction);
+                schema.Parameters.AddWithValue("@table", name);
                 using var reader = schema.ExecuteReader();
                 while (reader.Read())
                 {
-                    columns.Add(reader.GetString(0));
+                    found.Add(reader.GetString(0));
                 }
-            }
+                return found;
+            });
 
             var command = new MySqlCommand { Connection = connection, Transaction = transaction };
             var names = new List<string>();
