@@ -96,6 +96,7 @@ namespace InventoryManagement.Tests
 
             Assert.True(UserAccessHelper.IsAdmin(1));
             Assert.False(UserAccessHelper.IsAdmin(2));
+            Assert.False(UserAccessHelper.IsAdmin(99));
 
             LoginInfo.UserID = 2;
             Assert.True(UserAccessHelper.IsAllowed("Sales"));

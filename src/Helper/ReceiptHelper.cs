@@ -22,11 +22,13 @@ namespace InventoryManagement.Helper
             // The table is named rptReceipt because the report's data source expects that name.
             var ds = dbManager.ExecuteDataSet("report_Receipt", "rptReceipt");
             var pathReport = Application.StartupPath + "\\Reports\\Receipt.rpt";
-            ReportDocument rpt = new ReportDocument();
-            rpt.Load(pathReport);
-            rpt.SetDataSource(ds);
-            // One copy, collated, pages 0 to 0, meaning the whole report.
-            rpt.PrintToPrinter(1, true, 0, 0);
+            using (ReportDocument rpt = new ReportDocument())
+            {
+                rpt.Load(pathReport);
+                rpt.SetDataSource(ds);
+                // One copy, collated, pages 0 to 0, meaning the whole report.
+                rpt.PrintToPrinter(1, true, 0, 0);
+            }
         }
 
         public static void PrintHeldSaleReceipt(int heldSaleId)
@@ -37,10 +39,12 @@ namespace InventoryManagement.Helper
             // Same report layout and table name as final receipts, fed from held-sale data.
             var ds = dbManager.ExecuteDataSet("report_ReceiptHeld", "rptReceipt");
             var pathReport = Application.StartupPath + "\\Reports\\Receipt.rpt";
-            ReportDocument rpt = new ReportDocument();
-            rpt.Load(pathReport);
-            rpt.SetDataSource(ds);
-            rpt.PrintToPrinter(1, true, 0, 0);
+            using (ReportDocument rpt = new ReportDocument())
+            {
+                rpt.Load(pathReport);
+                rpt.SetDataSource(ds);
+                rpt.PrintToPrinter(1, true, 0, 0);
+            }
         }
 
         /// <summary>
@@ -55,7 +59,7 @@ namespace InventoryManagement.Helper
 
             // No sales, or a blank number on the newest sale, gives "0" instead of a value after
             // it; e.g. "125" gives "126".
-            if (sale != null && sale.ORNumber != "")
+            if (sale != null && !string.IsNullOrEmpty(sale.ORNumber))
             {
                 numGenerated = Convert.ToInt32(sale.ORNumber) + 1;
             }

@@ -6,12 +6,13 @@ namespace InventoryManagement.Helper
     public class TransactionHelper
     {
         /// <summary>
-        /// The static context is replaced on every call, so the query reflects current database
-        /// state rather than cached entities.
+        /// The static context is disposed and replaced on every call, so the query reflects current
+        /// database state rather than cached entities.
         /// </summary>
         private static InventoryManagementEntities db = new InventoryManagementEntities();
         public static Model.Transaction GetOpenTransaction()
         {
+            db.Dispose();
             db = new InventoryManagementEntities();
 
             Model.Transaction trans = db.Transactions.Where(a => a.IsOpen == true).FirstOrDefault();

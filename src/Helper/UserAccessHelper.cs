@@ -22,7 +22,7 @@ namespace InventoryManagement.Helper
             C_Users user = db.C_Users.Where(a => a.UserID == userId).FirstOrDefault();
 
             //User Type 1 = Admin
-            if (user.UserLevelID == 1)
+            if (user != null && user.UserLevelID == 1)
             {
                 return true;
             }
@@ -32,6 +32,10 @@ namespace InventoryManagement.Helper
         }
         public static bool IsAllowed(string module)
         {
+            if (db != null)
+            {
+                db.Dispose();
+            }
             db = new InventoryManagementEntities();
             try
             {
