@@ -11,8 +11,7 @@ namespace InventoryManagement
         public static string GetUrl(string endpoint)
         {
             var uri = new Uri(ConfigurationManager.AppSettings["UrlApi"].ToString());
-            var url = $"{uri?.ToString()}{endpoint}";
-            return url.ToString();
+            return $"{uri}{endpoint}";
         }
     }
 }
