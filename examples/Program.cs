@@ -6,7 +6,7 @@ using InventoryManagement.Model;
 namespace InventoryManagement.Example
 {
     /// <summary>
-    /// Does the forms' part: a login, then a few jobs in a row on the stand-ins.
+    /// Does the forms' part: a login, then a few of the library's calls in a row on the stand-ins.
     /// </summary>
     public static class Program
     {
